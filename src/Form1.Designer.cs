@@ -872,7 +872,7 @@ namespace SandBox
                     {
                         Pict.test3[x, y].Image = null;
                     }
-                    switch (Pict.map_id1[x, y])
+                    switch (Pict.map_id1[Pict.map_curren_x + x, Pict.map_curren_y + y])
                     {
                         case 0:
                             break;
