@@ -39,6 +39,17 @@ namespace SandBox.Tests
             return (T)typeof(Form1).GetNestedType("Pict", BindingFlags.NonPublic).GetField(name).GetValue(null);
         }
 
+        /// <summary>
+        /// Items.ADD: положить предмет в первую свободную ячейку.
+        /// </summary>
+        public static void Add(int item, int times)
+        {
+            for (int i = 0; i < times; i++)
+            {
+                typeof(Form1).GetNestedType("Items", BindingFlags.NonPublic).GetMethod("ADD").Invoke(null, new object[] { item });
+            }
+        }
+
         public static int[,] Map(string layer)
         {
             return Pict<int[,]>(layer);

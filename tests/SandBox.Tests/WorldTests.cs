@@ -155,13 +155,16 @@ namespace SandBox.Tests
                 Game.Finish(form);
                 Assert.Equal(1, inventory[0, 0]);
 
-                Game.Put(4, 5, 23, 2);
+                Game.Put(4, 5, 23, 1);
                 Game.Click(form, 4, 5, MouseButtons.Right);
                 Assert.True(Game.Offered(form, "собратьЯблоки"));
                 Game.Menu(form, "собратьЯблоки");
                 Game.Finish(form);
                 Assert.Equal(50, inventory[1, 0]);
-                Assert.Equal(1, count[Game.X + 4, Game.Y + 5, 1]);
+                Assert.Equal(0, count[Game.X + 4, Game.Y + 5, 1]);
+                Game.Menu(form, "собратьЯблоки");
+                Assert.Equal("Больше ничего нету", Game.Dialog(() => Game.Finish(form)));
+                Assert.Equal(0, inventory[2, 0]);
 
                 Game.Put(5, 6, 24, 1);
                 Game.Click(form, 5, 6, MouseButtons.Right);
@@ -178,20 +181,6 @@ namespace SandBox.Tests
                 Game.Finish(form);
                 Assert.Equal(6, inventory[3, 0]);
                 Assert.Equal(0, Game.Map("map_id2")[Game.X + 5, Game.Y + 4]);
-            }
-        }
-
-        [Fact]
-        public void AppleTreeWithNoApplesLeftGivesNothing()
-        {
-            using (Form1 form = Game.Create())
-            {
-                Game.Place(5, 5);
-                Game.Put(6, 5, 23, 0);
-                Game.Click(form, 6, 5, MouseButtons.Right);
-                Game.Menu(form, "собратьЯблоки");
-                Assert.Equal("Больше ничего нету", Game.Dialog(() => Game.Finish(form)));
-                Assert.Equal(0, Game.Pict<int[,]>("inventary")[0, 0]);
             }
         }
 
