@@ -86,6 +86,17 @@ namespace SandBox.Tests
             Call(form, "pictureBox_main_MouseClick", Pict<PictureBox[,]>("test_dark")[x, y], new MouseEventArgs(button, 1, 0, 0, 0));
         }
 
+        /// <summary>
+        /// Правый щелчок по ячейке экрана, пункт меню и тики до полной шкалы.
+        /// </summary>
+        public static void Act(Form1 form, int x, int y, string item)
+        {
+            Click(form, x, y, MouseButtons.Right);
+            Assert.True(Offered(form, item));
+            Menu(form, item);
+            Finish(form);
+        }
+
         public static void Frame(Form1 form, int x, int y)
         {
             Call(form, "pictureBox_frame_MouseClick", Pict<PictureBox[,]>("frame")[x, y], new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));

@@ -149,17 +149,11 @@ namespace SandBox.Tests
                 Game.Place(5, 5);
 
                 Game.Put(6, 5, 0, 0);
-                Game.Click(form, 6, 5, MouseButtons.Right);
-                Assert.True(Game.Offered(form, "сорватьТраву"));
-                Game.Menu(form, "сорватьТраву");
-                Game.Finish(form);
+                Game.Act(form, 6, 5, "сорватьТраву");
                 Assert.Equal(1, inventory[0, 0]);
 
                 Game.Put(4, 5, 23, 1);
-                Game.Click(form, 4, 5, MouseButtons.Right);
-                Assert.True(Game.Offered(form, "собратьЯблоки"));
-                Game.Menu(form, "собратьЯблоки");
-                Game.Finish(form);
+                Game.Act(form, 4, 5, "собратьЯблоки");
                 Assert.Equal(50, inventory[1, 0]);
                 Assert.Equal(0, count[Game.X + 4, Game.Y + 5, 1]);
                 Game.Menu(form, "собратьЯблоки");
@@ -167,18 +161,14 @@ namespace SandBox.Tests
                 Assert.Equal(0, inventory[2, 0]);
 
                 Game.Put(5, 6, 24, 1);
-                Game.Click(form, 5, 6, MouseButtons.Right);
-                Game.Menu(form, "собратьПалки");
-                Game.Finish(form);
+                Game.Act(form, 5, 6, "собратьПалки");
                 Assert.Equal(10, inventory[2, 0]);
                 Assert.Equal(0, Game.Map("map_id2")[Game.X + 5, Game.Y + 6]);
                 Assert.True(Game.Pict<bool[,]>("map_free")[Game.X + 5, Game.Y + 6]);
                 Assert.Null(Game.Pict<PictureBox[,]>("test2")[5, 6].Image);
 
                 Game.Put(5, 4, 17, 1);
-                Game.Click(form, 5, 4, MouseButtons.Right);
-                Game.Menu(form, "собратьКамни");
-                Game.Finish(form);
+                Game.Act(form, 5, 4, "собратьКамни");
                 Assert.Equal(6, inventory[3, 0]);
                 Assert.Equal(0, Game.Map("map_id2")[Game.X + 5, Game.Y + 4]);
             }
@@ -213,10 +203,7 @@ namespace SandBox.Tests
                 Game.Map("map_id1")[6, 5] = 2;
                 Game.Put(6, 5, 20, 0);
                 Game.Pict<int[]>("equip")[0] = 26;
-                Game.Click(form, 6, 5, MouseButtons.Right);
-                Assert.True(Game.Offered(form, "срубить"));
-                Game.Menu(form, "срубить");
-                Game.Finish(form);
+                Game.Act(form, 6, 5, "срубить");
 
                 Assert.Equal(3, Game.Map("map_id2")[Game.X + 6, Game.Y + 5]);
                 Assert.Equal(Game.Colour("img/nature/log1.png"), Game.Colour(Game.Pict<PictureBox[,]>("test2")[6, 5].Image));
@@ -256,24 +243,17 @@ namespace SandBox.Tests
                 Game.Place(5, 5);
                 Game.Put(6, 5, 2, 0);
                 Game.Pict<int[]>("equip")[0] = 23;
-                Game.Click(form, 6, 5, MouseButtons.Right);
-                Game.Menu(form, "расколоть");
-                Game.Finish(form);
+                Game.Act(form, 6, 5, "расколоть");
                 Assert.Equal(16, Game.Map("map_id2")[Game.X + 6, Game.Y + 5]);
                 int pieces = count[Game.X + 6, Game.Y + 5, 1];
                 Assert.InRange(pieces, 15, 24);
 
-                Game.Click(form, 6, 5, MouseButtons.Right);
-                Assert.True(Game.Offered(form, "собратьБулыжники"));
-                Game.Menu(form, "собратьБулыжники");
-                Game.Finish(form);
+                Game.Act(form, 6, 5, "собратьБулыжники");
                 Assert.Equal(2, Game.Pict<int[,]>("inventary")[0, 0]);
                 Assert.Equal(pieces - 1, count[Game.X + 6, Game.Y + 5, 1]);
 
                 count[Game.X + 6, Game.Y + 5, 1] = 1;
-                Game.Click(form, 6, 5, MouseButtons.Right);
-                Game.Menu(form, "собратьБулыжники");
-                Game.Finish(form);
+                Game.Act(form, 6, 5, "собратьБулыжники");
                 Assert.Equal(0, Game.Map("map_id2")[Game.X + 6, Game.Y + 5]);
                 Assert.True(Game.Pict<bool[,]>("map_free")[Game.X + 6, Game.Y + 5]);
             }
