@@ -1121,7 +1121,7 @@ namespace SandBox
             public static string water_wheel1 = @"img/builds/water_wheel1.png";
 
             public static string dung_enter = @"img/dungeons/dung_enter.png";
-            public static string dung_exit = @"img/dungeons/dung_enter.png";
+            public static string dung_exit = @"img/dungeons/dung_exit.png";
             public static string dung_floor1 = @"img/dungeons/dung_floor1.jpg";
 
             public static string inv_fon = @"img/inv/fon.png";
@@ -1358,7 +1358,7 @@ namespace SandBox
                             {
                                 v1[i + 1, j + 1] = 6;
                             }
-                            else if (v1[i, j] == 0 && v1[i, j + 1] == 2 && v1[i + 1, j] == 2 && v1[i + 1, j] == 2)
+                            else if (v1[i, j] == 0 && v1[i, j + 1] == 2 && v1[i + 1, j] == 2 && v1[i + 1, j + 1] == 2)
                             {
                                 v1[i, j] = 7;
                             }
@@ -1432,7 +1432,7 @@ namespace SandBox
                             {
                                 v1[i + 1, j + 1] = 6;
                             }
-                            else if (v1[i, j] == 0 && v1[i, j + 1] == 2 && v1[i + 1, j] == 2 && v1[i + 1, j] == 2)
+                            else if (v1[i, j] == 0 && v1[i, j + 1] == 2 && v1[i + 1, j] == 2 && v1[i + 1, j + 1] == 2)
                             {
                                 v1[i, j] = 7;
                             }
@@ -1596,7 +1596,7 @@ namespace SandBox
                     {
                         for (int j = 0; j < map_size; j++)
                         {
-                            if (map_id1[i, j] != 2 && map_id2[i, j] != 1)
+                            if (map_id1[i, j] != 2 && map_id2[i, j] < 20)
                             {
                                 ra = r.Next(1, 1000);
                                 if (ra <= 2)

@@ -171,7 +171,7 @@ namespace SandBox
                 switch (e.Button)
                 {
                     case MouseButtons.Left:
-                        if (x > 0 && y > 1 && x < 9 && y < 5)
+                        if (x > 0 && y > 1 && x < 9 && y < 7)
                         {
                             // Empty slots cannot be selected. This keeps sum[0] at zero in
                             // Items.Craft, where each recipe compares the total count against its

@@ -75,6 +75,12 @@ namespace SandBox.Tests
                 Assert.Equal(new[] { 1, 20, 0, 0 }, Slots().Take(4));
                 Assert.Equal(Game.Colour("img/inv/20.png"), Game.Colour(Game.Pict<PictureBox[,]>("test_dark")[2, 2].Image));
                 Assert.DoesNotContain(true, Game.Pict<bool[,]>("craft_elements").Cast<bool>());
+
+                // Строки 5 и 6 тоже выбираются.
+                Game.Add(50, 29);
+                Game.Add(1, 2);
+                Craft(form, 0, 31, 32);
+                Assert.Equal(new[] { 20, 0, 0 }, new[] { Slots()[0], Slots()[31], Slots()[32] });
             }
         }
 
