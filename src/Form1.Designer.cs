@@ -448,7 +448,7 @@ namespace SandBox
                         Pict.map_id2[Pict.map_curren_x + x, Pict.map_curren_y + y] = 16;
                         Pict.count[Pict.map_curren_x + x, Pict.map_curren_y + y, 1] = RN.Next(15, 25);
                         refresh.start(false, x, y);
-                        Form1.Pict.test1[x, y].Image = Image.FromFile(Form1.Files.grass1);
+                        Form1.Pict.layer1[x, y].Image = Image.FromFile(Form1.Files.grass1);
                         break;
 
                     case "take_stone":
@@ -766,18 +766,18 @@ namespace SandBox
                     {
                         for (int j = 0; j < 10; j++)
                         {
-                            Pict.test1[i, j].Image = null;
-                            Pict.test2[i, j].Image = null;
-                            Pict.test3[i, j].Image = null;
+                            Pict.layer1[i, j].Image = null;
+                            Pict.layer2[i, j].Image = null;
+                            Pict.layer3[i, j].Image = null;
                             if (!Pict.gr)
                             {
-                                Pict.test_gr[i, j].Image = null;
+                                Pict.layer_gr[i, j].Image = null;
                             }
                             else
                             {
-                                Pict.test_gr[i, j].Image = Image.FromFile(Files.grid0);
+                                Pict.layer_gr[i, j].Image = Image.FromFile(Files.grid0);
                             }
-                            Pict.test_dark[i, j].Image = null;
+                            Pict.layer_dark[i, j].Image = null;
                         }
                     }
 
@@ -789,11 +789,11 @@ namespace SandBox
                             {
                                 case 0:
                                     break;
-                                case 1: Pict.test1[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.grass1);
+                                case 1: Pict.layer1[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.grass1);
                                     break;
-                                case 2: Pict.test1[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.water1);
+                                case 2: Pict.layer1[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.water1);
                                     break;
-                                case 3: Pict.test1[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.dung_floor1);
+                                case 3: Pict.layer1[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.dung_floor1);
                                     break;
                                 default:
                                     break;
@@ -802,45 +802,45 @@ namespace SandBox
                             {
                                 case 0:
                                     break;
-                                case 1: Pict.test2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.tree1);
+                                case 1: Pict.layer2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.tree1);
                                     break;
-                                case 2: Pict.test2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.stone1);
+                                case 2: Pict.layer2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.stone1);
                                     break;
-                                case 3: Pict.test2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.log1);
+                                case 3: Pict.layer2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.log1);
                                     break;
-                                case 4: Pict.test2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.water_X);
+                                case 4: Pict.layer2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.water_X);
                                     break;
-                                case 5: Pict.test2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.water_O);
+                                case 5: Pict.layer2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.water_O);
                                     break;
-                                case 6: Pict.test2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.water_C);
+                                case 6: Pict.layer2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.water_C);
                                     break;
-                                case 7: Pict.test2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.water_W);
+                                case 7: Pict.layer2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.water_W);
                                     break;
-                                case 8: Pict.test2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.water_P);
+                                case 8: Pict.layer2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.water_P);
                                     break;
-                                case 9: Pict.test2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.water_S);
+                                case 9: Pict.layer2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.water_S);
                                     break;
-                                case 10: Pict.test2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.water_Z);
+                                case 10: Pict.layer2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.water_Z);
                                     break;
-                                case 11: Pict.test2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.water_F);
+                                case 11: Pict.layer2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.water_F);
                                     break;
-                                case 14: Pict.test2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.dung_enter);
+                                case 14: Pict.layer2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.dung_enter);
                                     break;
-                                case 15: Pict.test2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.dung_exit);
+                                case 15: Pict.layer2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.dung_exit);
                                     break;
-                                case 16: Pict.test2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.stone2);
+                                case 16: Pict.layer2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.stone2);
                                     break;
-                                case 17: Pict.test2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.stone_small);
+                                case 17: Pict.layer2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.stone_small);
                                     break;
-                                case 20: Pict.test2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.bereza);
+                                case 20: Pict.layer2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.bereza);
                                     break;
-                                case 21: Pict.test2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.elka);
+                                case 21: Pict.layer2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.elka);
                                     break;
-                                case 22: Pict.test2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.dub);
+                                case 22: Pict.layer2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.dub);
                                     break;
-                                case 23: Pict.test2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.Apple);
+                                case 23: Pict.layer2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.Apple);
                                     break;
-                                case 24: Pict.test2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.bamboo);
+                                case 24: Pict.layer2[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.bamboo);
                                     break;
                                 default:
                                     break;
@@ -851,11 +851,11 @@ namespace SandBox
                                     break;
                                 case 1:
                                     break;
-                                case 2: Pict.test3[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.player1);
+                                case 2: Pict.layer3[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.player1);
                                     break;
                                 case 3:
                                     break;
-                                case 100: Pict.test3[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.water_wheel1);
+                                case 100: Pict.layer3[i - Pict.map_curren_x, j - Pict.map_curren_y].Image = Image.FromFile(Files.water_wheel1);
                                     break;
                                 default:
                                     break;
@@ -866,21 +866,21 @@ namespace SandBox
 
                 if (!all)
                 {
-                    Pict.test1[x, y].Image = null;
-                    Pict.test2[x, y].Image = null;
+                    Pict.layer1[x, y].Image = null;
+                    Pict.layer2[x, y].Image = null;
                     if (!Pict.inv_open)
                     {
-                        Pict.test3[x, y].Image = null;
+                        Pict.layer3[x, y].Image = null;
                     }
                     switch (Pict.map_id1[Pict.map_curren_x + x, Pict.map_curren_y + y])
                     {
                         case 0:
                             break;
-                        case 1: Pict.test1[x, y].Image = Image.FromFile(Files.grass1);
+                        case 1: Pict.layer1[x, y].Image = Image.FromFile(Files.grass1);
                             break;
-                        case 2: Pict.test1[x, y].Image = Image.FromFile(Files.water1);
+                        case 2: Pict.layer1[x, y].Image = Image.FromFile(Files.water1);
                             break;
-                        case 3: Pict.test1[x, y].Image = Image.FromFile(Files.dung_floor1);
+                        case 3: Pict.layer1[x, y].Image = Image.FromFile(Files.dung_floor1);
                             break;
                         default:
                             break;
@@ -889,45 +889,45 @@ namespace SandBox
                     {
                         case 0:
                             break;
-                        case 1: Pict.test2[x, y].Image = Image.FromFile(Files.tree1);
+                        case 1: Pict.layer2[x, y].Image = Image.FromFile(Files.tree1);
                             break;
-                        case 2: Pict.test2[x, y].Image = Image.FromFile(Files.stone1);
+                        case 2: Pict.layer2[x, y].Image = Image.FromFile(Files.stone1);
                             break;
-                        case 3: Pict.test2[x, y].Image = Image.FromFile(Files.log1);
+                        case 3: Pict.layer2[x, y].Image = Image.FromFile(Files.log1);
                             break;
-                        case 4: Pict.test2[x, y].Image = Image.FromFile(Files.water_X);
+                        case 4: Pict.layer2[x, y].Image = Image.FromFile(Files.water_X);
                             break;
-                        case 5: Pict.test2[x, y].Image = Image.FromFile(Files.water_O);
+                        case 5: Pict.layer2[x, y].Image = Image.FromFile(Files.water_O);
                             break;
-                        case 6: Pict.test2[x, y].Image = Image.FromFile(Files.water_C);
+                        case 6: Pict.layer2[x, y].Image = Image.FromFile(Files.water_C);
                             break;
-                        case 7: Pict.test2[x, y].Image = Image.FromFile(Files.water_W);
+                        case 7: Pict.layer2[x, y].Image = Image.FromFile(Files.water_W);
                             break;
-                        case 8: Pict.test2[x, y].Image = Image.FromFile(Files.water_P);
+                        case 8: Pict.layer2[x, y].Image = Image.FromFile(Files.water_P);
                             break;
-                        case 9: Pict.test2[x, y].Image = Image.FromFile(Files.water_S);
+                        case 9: Pict.layer2[x, y].Image = Image.FromFile(Files.water_S);
                             break;
-                        case 10: Pict.test2[x, y].Image = Image.FromFile(Files.water_Z);
+                        case 10: Pict.layer2[x, y].Image = Image.FromFile(Files.water_Z);
                             break;
-                        case 11: Pict.test2[x, y].Image = Image.FromFile(Files.water_F);
+                        case 11: Pict.layer2[x, y].Image = Image.FromFile(Files.water_F);
                             break;
-                        case 14: Pict.test2[x, y].Image = Image.FromFile(Files.dung_enter);
+                        case 14: Pict.layer2[x, y].Image = Image.FromFile(Files.dung_enter);
                             break;
-                        case 15: Pict.test2[x, y].Image = Image.FromFile(Files.dung_exit);
+                        case 15: Pict.layer2[x, y].Image = Image.FromFile(Files.dung_exit);
                             break;
-                        case 16: Pict.test2[x, y].Image = Image.FromFile(Files.stone2);
+                        case 16: Pict.layer2[x, y].Image = Image.FromFile(Files.stone2);
                             break;
-                        case 17: Pict.test2[x, y].Image = Image.FromFile(Files.stone_small);
+                        case 17: Pict.layer2[x, y].Image = Image.FromFile(Files.stone_small);
                             break;
-                        case 20: Pict.test2[x, y].Image = Image.FromFile(Files.bereza);
+                        case 20: Pict.layer2[x, y].Image = Image.FromFile(Files.bereza);
                             break;
-                        case 21: Pict.test2[x, y].Image = Image.FromFile(Files.elka);
+                        case 21: Pict.layer2[x, y].Image = Image.FromFile(Files.elka);
                             break;
-                        case 22: Pict.test2[x, y].Image = Image.FromFile(Files.dub);
+                        case 22: Pict.layer2[x, y].Image = Image.FromFile(Files.dub);
                             break;
-                        case 23: Pict.test2[x, y].Image = Image.FromFile(Files.Apple);
+                        case 23: Pict.layer2[x, y].Image = Image.FromFile(Files.Apple);
                             break;
-                        case 24: Pict.test2[x, y].Image = Image.FromFile(Files.bamboo);
+                        case 24: Pict.layer2[x, y].Image = Image.FromFile(Files.bamboo);
                             break;
                         default:
                             break;
@@ -938,11 +938,11 @@ namespace SandBox
                             break;
                         case 1:
                             break;
-                        case 2: Pict.test3[x, y].Image = Image.FromFile(Files.player1);
+                        case 2: Pict.layer3[x, y].Image = Image.FromFile(Files.player1);
                             break;
                         case 3:
                             break;
-                        case 100: Pict.test3[x, y].Image = Image.FromFile(Files.water_wheel1);
+                        case 100: Pict.layer3[x, y].Image = Image.FromFile(Files.water_wheel1);
                             break;
                         default:
                             break;
@@ -972,7 +972,7 @@ namespace SandBox
             {
                 for (int i = 0; i < 8; i++)
                 {
-                    Pict.test3[1 + i, 1].Image = Image.FromFile(Files.inv_fon_equip);
+                    Pict.layer3[1 + i, 1].Image = Image.FromFile(Files.inv_fon_equip);
                 }
 
                 for (int i = 0; i < 8; i++)
@@ -980,31 +980,31 @@ namespace SandBox
                     switch (Pict.equip[i])
                     {
                         case 0:
-                            Pict.test_dark[1 + i, 1].Image = null;
+                            Pict.layer_dark[1 + i, 1].Image = null;
                             break;
                         case 1:
-                            Pict.test_dark[1 + i, 1].Image = Image.FromFile(Files.inv1);
+                            Pict.layer_dark[1 + i, 1].Image = Image.FromFile(Files.inv1);
                             break;
                         case 2:
-                            Pict.test_dark[1 + i, 1].Image = Image.FromFile(Files.inv2);
+                            Pict.layer_dark[1 + i, 1].Image = Image.FromFile(Files.inv2);
                             break;
                         case 6:
-                            Pict.test_dark[1 + i, 1].Image = Image.FromFile(Files.inv6);
+                            Pict.layer_dark[1 + i, 1].Image = Image.FromFile(Files.inv6);
                             break;
                         case 10:
-                            Pict.test_dark[1 + i, 1].Image = Image.FromFile(Files.inv10);
+                            Pict.layer_dark[1 + i, 1].Image = Image.FromFile(Files.inv10);
                             break;
                         case 20:
-                            Pict.test_dark[1 + i, 1].Image = Image.FromFile(Files.inv20);
+                            Pict.layer_dark[1 + i, 1].Image = Image.FromFile(Files.inv20);
                             break;
                         case 23:
-                            Pict.test_dark[1 + i, 1].Image = Image.FromFile(Files.inv23);
+                            Pict.layer_dark[1 + i, 1].Image = Image.FromFile(Files.inv23);
                             break;
                         case 26:
-                            Pict.test_dark[1 + i, 1].Image = Image.FromFile(Files.inv26);
+                            Pict.layer_dark[1 + i, 1].Image = Image.FromFile(Files.inv26);
                             break;
                         case 50:
-                            Pict.test_dark[1 + i, 1].Image = Image.FromFile(Files.inv50);
+                            Pict.layer_dark[1 + i, 1].Image = Image.FromFile(Files.inv50);
                             break;
                         default:
                             break;
@@ -1017,11 +1017,11 @@ namespace SandBox
                     {
                         if (Pict.craft_elements[i, j])
                         {
-                            Pict.test3[1 + i, 2 + j].Image = Image.FromFile(Files.inv_fon_check);
+                            Pict.layer3[1 + i, 2 + j].Image = Image.FromFile(Files.inv_fon_check);
                         }
                         else
                         {
-                            Pict.test3[1 + i, 2 + j].Image = Image.FromFile(Files.inv_fon);
+                            Pict.layer3[1 + i, 2 + j].Image = Image.FromFile(Files.inv_fon);
                         }
                     }
                 }
@@ -1033,34 +1033,34 @@ namespace SandBox
                         switch (Pict.inventary[i, j])
                         {
                             case 0:
-                                Pict.test_dark[1 + i, 2 + j].Image = null;
+                                Pict.layer_dark[1 + i, 2 + j].Image = null;
                                 break;
                             case 1:
-                                Pict.test_dark[1 + i, 2 + j].Image = Image.FromFile(Files.inv1);
+                                Pict.layer_dark[1 + i, 2 + j].Image = Image.FromFile(Files.inv1);
                                 break;
                             case 2:
-                                Pict.test_dark[1 + i, 2 + j].Image = Image.FromFile(Files.inv2);
+                                Pict.layer_dark[1 + i, 2 + j].Image = Image.FromFile(Files.inv2);
                                 break;
                             case 6:
-                                Pict.test_dark[1 + i, 2 + j].Image = Image.FromFile(Files.inv6);
+                                Pict.layer_dark[1 + i, 2 + j].Image = Image.FromFile(Files.inv6);
                                 break;
                             case 10:
-                                Pict.test_dark[1 + i, 2 + j].Image = Image.FromFile(Files.inv10);
+                                Pict.layer_dark[1 + i, 2 + j].Image = Image.FromFile(Files.inv10);
                                 break;
                             case 17:
-                                Pict.test_dark[1 + i, 2 + j].Image = Image.FromFile(Files.inv17);
+                                Pict.layer_dark[1 + i, 2 + j].Image = Image.FromFile(Files.inv17);
                                 break;
                             case 20:
-                                Pict.test_dark[1 + i, 2 + j].Image = Image.FromFile(Files.inv20);
+                                Pict.layer_dark[1 + i, 2 + j].Image = Image.FromFile(Files.inv20);
                                 break;
                             case 23:
-                                Pict.test_dark[1 + i, 2 + j].Image = Image.FromFile(Files.inv23);
+                                Pict.layer_dark[1 + i, 2 + j].Image = Image.FromFile(Files.inv23);
                                 break;
                             case 26:
-                                Pict.test_dark[1 + i, 2 + j].Image = Image.FromFile(Files.inv26);
+                                Pict.layer_dark[1 + i, 2 + j].Image = Image.FromFile(Files.inv26);
                                 break;
                             case 50:
-                                Pict.test_dark[1 + i, 2 + j].Image = Image.FromFile(Files.inv50);
+                                Pict.layer_dark[1 + i, 2 + j].Image = Image.FromFile(Files.inv50);
                                 break;
                             default:
                                 break;
@@ -1262,11 +1262,11 @@ namespace SandBox
 
             public static bool inv_open = false;
 
-            public static PictureBox[,] test1 = new PictureBox[10, 10];
-            public static PictureBox[,] test_gr = new PictureBox[10, 10];
-            public static PictureBox[,] test2 = new PictureBox[10, 10];
-            public static PictureBox[,] test3 = new PictureBox[10, 10];
-            public static PictureBox[,] test_dark = new PictureBox[10, 10];
+            public static PictureBox[,] layer1 = new PictureBox[10, 10];
+            public static PictureBox[,] layer_gr = new PictureBox[10, 10];
+            public static PictureBox[,] layer2 = new PictureBox[10, 10];
+            public static PictureBox[,] layer3 = new PictureBox[10, 10];
+            public static PictureBox[,] layer_dark = new PictureBox[10, 10];
             public static PictureBox[,] frame = new PictureBox[12, 12];
 
             /// <summary>

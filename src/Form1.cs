@@ -23,57 +23,57 @@ namespace SandBox
             {
                 for (int j = 0; j < 10; j++)
                 {
-                    Pict.test2[i, j] = new PictureBox();
-                    Pict.test1[i, j] = new PictureBox();
-                    Pict.test3[i, j] = new PictureBox();
-                    Pict.test_gr[i, j] = new PictureBox();
-                    Pict.test_dark[i, j] = new PictureBox();
+                    Pict.layer2[i, j] = new PictureBox();
+                    Pict.layer1[i, j] = new PictureBox();
+                    Pict.layer3[i, j] = new PictureBox();
+                    Pict.layer_gr[i, j] = new PictureBox();
+                    Pict.layer_dark[i, j] = new PictureBox();
 
                     ///Создание карты с изображениями
-                    Pict.test_dark[i, j].Parent = Pict.test3[i, j];
-                    // Only test1 is added to the form. The other layers are shown through this
-                    // Parent chain, from bottom to top: test1, test2, test_gr, test3, test_dark.
-                    // They have no Location, so each one covers its parent at (0, 0).
-                    Pict.test3[i, j].Parent = Pict.test_gr[i, j];
-                    Pict.test_gr[i, j].Parent = Pict.test2[i, j];
-                    Pict.test2[i, j].Parent = Pict.test1[i, j];
+                    Pict.layer_dark[i, j].Parent = Pict.layer3[i, j];
+                    // Only layer1 is added to the form. The other layers are shown through this
+                    // Parent chain, from bottom to top: layer1, layer2, layer_gr, layer3,
+                    // layer_dark. They have no Location, so each one covers its parent at (0, 0).
+                    Pict.layer3[i, j].Parent = Pict.layer_gr[i, j];
+                    Pict.layer_gr[i, j].Parent = Pict.layer2[i, j];
+                    Pict.layer2[i, j].Parent = Pict.layer1[i, j];
 
                     ///Задание прозрачных изображений
-                    Pict.test2[i, j].BackColor = Color.Transparent;
+                    Pict.layer2[i, j].BackColor = Color.Transparent;
                     // A transparent child shows its parent's image, and that is how the stacked
                     // layers combine into one cell picture.
-                    Pict.test_gr[i, j].BackColor = Color.Transparent;
-                    Pict.test_dark[i, j].BackColor = Color.Transparent;
+                    Pict.layer_gr[i, j].BackColor = Color.Transparent;
+                    Pict.layer_dark[i, j].BackColor = Color.Transparent;
                     
                     ///Задание размеров для ячеек карты
-                    Pict.test1[i, j].Size = new Size(50, 50);
-                    Pict.test1[i, j].SizeMode = PictureBoxSizeMode.StretchImage;
+                    Pict.layer1[i, j].Size = new Size(50, 50);
+                    Pict.layer1[i, j].SizeMode = PictureBoxSizeMode.StretchImage;
                     // Example: cell (2, 3) is placed at (50 + 100, 80 + 150) = (150, 230).
-                    Pict.test1[i, j].Location = new Point(50 + Pict.test1[i, j].Width * i, 80 + j * 50);
+                    Pict.layer1[i, j].Location = new Point(50 + Pict.layer1[i, j].Width * i, 80 + j * 50);
 
-                    Pict.test2[i, j].Size = new Size(50, 50);
-                    Pict.test2[i, j].SizeMode = PictureBoxSizeMode.StretchImage;
+                    Pict.layer2[i, j].Size = new Size(50, 50);
+                    Pict.layer2[i, j].SizeMode = PictureBoxSizeMode.StretchImage;
 
-                    Pict.test3[i, j].Size = new Size(50, 50);
-                    Pict.test3[i, j].SizeMode = PictureBoxSizeMode.StretchImage;
+                    Pict.layer3[i, j].Size = new Size(50, 50);
+                    Pict.layer3[i, j].SizeMode = PictureBoxSizeMode.StretchImage;
 
-                    Pict.test_gr[i, j].Size = new Size(50, 50);
-                    Pict.test_gr[i, j].SizeMode = PictureBoxSizeMode.StretchImage;
+                    Pict.layer_gr[i, j].Size = new Size(50, 50);
+                    Pict.layer_gr[i, j].SizeMode = PictureBoxSizeMode.StretchImage;
 
-                    Pict.test_dark[i, j].Size = new Size(50, 50);
-                    Pict.test_dark[i, j].SizeMode = PictureBoxSizeMode.StretchImage;
+                    Pict.layer_dark[i, j].Size = new Size(50, 50);
+                    Pict.layer_dark[i, j].SizeMode = PictureBoxSizeMode.StretchImage;
 
                     ///Задание событий с нажатиями мыши
-                    Pict.test_dark[i, j].Tag = i.ToString() + ";" + j.ToString();
-                    // Mouse handlers go only on test_dark because it is the topmost layer and
+                    Pict.layer_dark[i, j].Tag = i.ToString() + ";" + j.ToString();
+                    // Mouse handlers go only on layer_dark because it is the topmost layer and
                     // receives the clicks. The handlers read the "i;j" Tag to find the screen
                     // cell.
-                    Pict.test_dark[i, j].MouseDown += new MouseEventHandler(pictureBox_main_MouseClick);
-                    Pict.test_dark[i, j].MouseEnter += new EventHandler(pictureBox_tip_MouseEnter);
-                    Pict.test_dark[i, j].MouseLeave += new EventHandler(pictureBox_tip_MouseLeave);
+                    Pict.layer_dark[i, j].MouseDown += new MouseEventHandler(pictureBox_main_MouseClick);
+                    Pict.layer_dark[i, j].MouseEnter += new EventHandler(pictureBox_tip_MouseEnter);
+                    Pict.layer_dark[i, j].MouseLeave += new EventHandler(pictureBox_tip_MouseLeave);
 
                     ///Отображение на форме
-                    Controls.Add(Pict.test1[i, j]);
+                    Controls.Add(Pict.layer1[i, j]);
                 }
             }
 
@@ -180,7 +180,7 @@ namespace SandBox
                             {
                                 if (!Pict.craft_elements[x-1,y-2])
                                 {
-                                    Pict.test3[x, y].Image = Image.FromFile(Files.inv_fon_check);
+                                    Pict.layer3[x, y].Image = Image.FromFile(Files.inv_fon_check);
                                     // The highlight and craft_elements are changed together
                                     // because refresh.inventary redraws highlights from
                                     // craft_elements.
@@ -188,7 +188,7 @@ namespace SandBox
                                 }
                                 else
                                 {
-                                    Pict.test3[x, y].Image = Image.FromFile(Files.inv_fon);
+                                    Pict.layer3[x, y].Image = Image.FromFile(Files.inv_fon);
                                     Pict.craft_elements[x-1, y-2] = false;
                                 }
                             }
@@ -343,8 +343,8 @@ namespace SandBox
                                     Pict.map_id3[Pict.map_curren_x + x, Pict.map_curren_y + y] = 2;
 
                                     // Only the two affected cells are redrawn, not the whole view.
-                                    Pict.test3[x, y].Image = Image.FromFile(Files.player1);
-                                    Pict.test3[x + 1, y].Image = null;
+                                    Pict.layer3[x, y].Image = Image.FromFile(Files.player1);
+                                    Pict.layer3[x + 1, y].Image = null;
                                 }
                             }
 
@@ -356,8 +356,8 @@ namespace SandBox
                                     Pict.map_id3[Pict.map_curren_x + x - 1, Pict.map_curren_y + y] = 0;
                                     Pict.map_id3[Pict.map_curren_x + x, Pict.map_curren_y + y] = 2;
 
-                                    Pict.test3[x, y].Image = Image.FromFile(Files.player1);
-                                    Pict.test3[x - 1, y].Image = null;
+                                    Pict.layer3[x, y].Image = Image.FromFile(Files.player1);
+                                    Pict.layer3[x - 1, y].Image = null;
                                 }
                             }
 
@@ -371,8 +371,8 @@ namespace SandBox
                                     Pict.map_id3[Pict.map_curren_x + x, Pict.map_curren_y + y + 1] = 0;
                                     Pict.map_id3[Pict.map_curren_x + x, Pict.map_curren_y + y] = 2;
 
-                                    Pict.test3[x, y].Image = Image.FromFile(Files.player1);
-                                    Pict.test3[x, y + 1].Image = null;
+                                    Pict.layer3[x, y].Image = Image.FromFile(Files.player1);
+                                    Pict.layer3[x, y + 1].Image = null;
                                 }
                             }
 
@@ -383,8 +383,8 @@ namespace SandBox
                                     Pict.map_id3[Pict.map_curren_x + x, Pict.map_curren_y + y - 1] = 0;
                                     Pict.map_id3[Pict.map_curren_x + x, Pict.map_curren_y + y] = 2;
 
-                                    Pict.test3[x, y].Image = Image.FromFile(Files.player1);
-                                    Pict.test3[x, y - 1].Image = null;
+                                    Pict.layer3[x, y].Image = Image.FromFile(Files.player1);
+                                    Pict.layer3[x, y - 1].Image = null;
                                 }
                             }
 
@@ -734,7 +734,7 @@ namespace SandBox
                 // cell keeps grid0, and mouse leave must not clear it.
                 if (!сеткаToolStripMenuItem.Checked)
                 {
-                    Pict.test_gr[x, y].Image = Image.FromFile(Files.grid1);
+                    Pict.layer_gr[x, y].Image = Image.FromFile(Files.grid1);
                 }
             }
         }
@@ -763,7 +763,7 @@ namespace SandBox
 
                 if (!сеткаToolStripMenuItem.Checked)
                 {
-                    Pict.test_gr[x, y].Image = null;
+                    Pict.layer_gr[x, y].Image = null;
                 }
             }
         }
@@ -825,7 +825,7 @@ namespace SandBox
                 {
                     for (int j = 0; j < 10; j++)
                     {
-                        Pict.test_gr[i, j].Image = Image.FromFile(Files.grid0);
+                        Pict.layer_gr[i, j].Image = Image.FromFile(Files.grid0);
                     }
                 }
                 сеткаToolStripMenuItem.Checked = true;
@@ -838,7 +838,7 @@ namespace SandBox
                 {
                     for (int j = 0; j < 10; j++)
                     {
-                        Pict.test_gr[i, j].Image = null;
+                        Pict.layer_gr[i, j].Image = null;
                     }
                 }
                 сеткаToolStripMenuItem.Checked = false;

@@ -83,7 +83,7 @@ namespace SandBox.Tests
         /// </summary>
         public static void Click(Form1 form, int x, int y, MouseButtons button)
         {
-            Call(form, "pictureBox_main_MouseClick", Pict<PictureBox[,]>("test_dark")[x, y], new MouseEventArgs(button, 1, 0, 0, 0));
+            Call(form, "pictureBox_main_MouseClick", Pict<PictureBox[,]>("layer_dark")[x, y], new MouseEventArgs(button, 1, 0, 0, 0));
         }
 
         /// <summary>

@@ -32,8 +32,8 @@ namespace SandBox.Tests
         {
             using (Form1 form = Game.Create())
             {
-                PictureBox[,] slots = Game.Pict<PictureBox[,]>("test3");
-                PictureBox[,] items = Game.Pict<PictureBox[,]>("test_dark");
+                PictureBox[,] slots = Game.Pict<PictureBox[,]>("layer3");
+                PictureBox[,] items = Game.Pict<PictureBox[,]>("layer_dark");
                 Label label1 = Game.Field<Label>(form, "label1");
                 Game.Add(26, 1);
                 Game.Pict<int[]>("equip")[0] = 23;
@@ -66,14 +66,14 @@ namespace SandBox.Tests
                 Game.Add(1, 4);
                 Open(form);
                 Game.Click(form, 1, 2, MouseButtons.Left);
-                Assert.Equal(Game.Colour("img/inv/fon_check.png"), Game.Colour(Game.Pict<PictureBox[,]>("test3")[1, 2].Image));
+                Assert.Equal(Game.Colour("img/inv/fon_check.png"), Game.Colour(Game.Pict<PictureBox[,]>("layer3")[1, 2].Image));
                 Game.Click(form, 1, 2, MouseButtons.Left);
                 Assert.False(Game.Pict<bool[,]>("craft_elements")[0, 0]);
-                Assert.Equal(Game.Colour("img/inv/fon.png"), Game.Colour(Game.Pict<PictureBox[,]>("test3")[1, 2].Image));
+                Assert.Equal(Game.Colour("img/inv/fon.png"), Game.Colour(Game.Pict<PictureBox[,]>("layer3")[1, 2].Image));
 
                 Craft(form, 1, 2, 3);
                 Assert.Equal(new[] { 1, 20, 0, 0 }, Slots().Take(4));
-                Assert.Equal(Game.Colour("img/inv/20.png"), Game.Colour(Game.Pict<PictureBox[,]>("test_dark")[2, 2].Image));
+                Assert.Equal(Game.Colour("img/inv/20.png"), Game.Colour(Game.Pict<PictureBox[,]>("layer_dark")[2, 2].Image));
                 Assert.DoesNotContain(true, Game.Pict<bool[,]>("craft_elements").Cast<bool>());
 
                 // Строки 5 и 6 тоже выбираются.
@@ -141,14 +141,14 @@ namespace SandBox.Tests
                 Assert.False(Game.Offered(form, "одеть"));
                 Game.Menu(form, "выбросить");
                 Assert.Equal(new[] { 0, 26, 23 }, Slots().Take(3));
-                Assert.Null(Game.Pict<PictureBox[,]>("test_dark")[1, 2].Image);
+                Assert.Null(Game.Pict<PictureBox[,]>("layer_dark")[1, 2].Image);
 
                 Game.Click(form, 2, 2, MouseButtons.Right);
                 Assert.True(Game.Offered(form, "одеть"));
                 Game.Menu(form, "одеть");
                 Assert.Equal(26, equip[0]);
                 Assert.Equal(new[] { 0, 0, 23 }, Slots().Take(3));
-                Assert.Equal(Game.Colour("img/inv/26.png"), Game.Colour(Game.Pict<PictureBox[,]>("test_dark")[1, 1].Image));
+                Assert.Equal(Game.Colour("img/inv/26.png"), Game.Colour(Game.Pict<PictureBox[,]>("layer_dark")[1, 1].Image));
 
                 Game.Click(form, 3, 2, MouseButtons.Right);
                 Game.Menu(form, "одеть");
@@ -160,7 +160,7 @@ namespace SandBox.Tests
                 Game.Menu(form, "снять");
                 Assert.Equal(0, equip[0]);
                 Assert.Equal(new[] { 26, 23, 0 }, Slots().Take(3));
-                Assert.Null(Game.Pict<PictureBox[,]>("test_dark")[1, 1].Image);
+                Assert.Null(Game.Pict<PictureBox[,]>("layer_dark")[1, 1].Image);
             }
         }
 

@@ -11,16 +11,16 @@ namespace SandBox.Tests
         {
             using (Form1 form = Game.Show())
             {
-                PictureBox[,] test1 = Game.Pict<PictureBox[,]>("test1");
-                PictureBox[,] dark = Game.Pict<PictureBox[,]>("test_dark");
+                PictureBox[,] layer1 = Game.Pict<PictureBox[,]>("layer1");
+                PictureBox[,] dark = Game.Pict<PictureBox[,]>("layer_dark");
                 PictureBox[,] frame = Game.Pict<PictureBox[,]>("frame");
                 Assert.Equal(12 + 100 + 144, form.Controls.Count);
                 for (int i = 0; i < 10; i++)
                 {
                     for (int j = 0; j < 10; j++)
                     {
-                        Assert.Same(test1[i, j], dark[i, j].Parent.Parent.Parent.Parent);
-                        Assert.Equal(new Point(50 + 50 * i, 80 + 50 * j), test1[i, j].Location);
+                        Assert.Same(layer1[i, j], dark[i, j].Parent.Parent.Parent.Parent);
+                        Assert.Equal(new Point(50 + 50 * i, 80 + 50 * j), layer1[i, j].Location);
                     }
                 }
                 for (int i = 0; i < 12; i++)

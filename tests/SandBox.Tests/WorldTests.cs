@@ -25,8 +25,8 @@ namespace SandBox.Tests
                 Assert.InRange(at / 50, 30, 39);
                 Assert.InRange(at % 50, 30, 39);
                 Assert.True(Game.Pict<bool[,]>("map_free")[at / 50, at % 50]);
-                Assert.NotNull(Game.Pict<PictureBox[,]>("test3")[at / 50 - 30, at % 50 - 30].Image);
-                Assert.NotNull(Game.Pict<PictureBox[,]>("test1")[0, 0].Image);
+                Assert.NotNull(Game.Pict<PictureBox[,]>("layer3")[at / 50 - 30, at % 50 - 30].Image);
+                Assert.NotNull(Game.Pict<PictureBox[,]>("layer1")[0, 0].Image);
 
                 Assert.Equal("50 x 50", Game.Field<Label>(form, "label9").Text);
                 Assert.Equal("30", Game.Field<Label>(form, "label4").Text);
@@ -51,8 +51,8 @@ namespace SandBox.Tests
         {
             using (Form1 form = Game.Create())
             {
-                PictureBox[,] grid = Game.Pict<PictureBox[,]>("test_gr");
-                PictureBox cell = Game.Pict<PictureBox[,]>("test_dark")[2, 3];
+                PictureBox[,] grid = Game.Pict<PictureBox[,]>("layer_gr");
+                PictureBox cell = Game.Pict<PictureBox[,]>("layer_dark")[2, 3];
 
                 Game.Menu(form, "сетка");
                 Assert.All(grid.Cast<PictureBox>(), box => Assert.NotNull(box.Image));
@@ -79,7 +79,7 @@ namespace SandBox.Tests
                     Game.Put(step[0], step[1], 0, 0);
                     Game.Click(form, step[0], step[1], MouseButtons.Left);
                     Assert.Equal(2, Game.Map("map_id3")[Game.X + step[0], Game.Y + step[1]]);
-                    Assert.NotNull(Game.Pict<PictureBox[,]>("test3")[step[0], step[1]].Image);
+                    Assert.NotNull(Game.Pict<PictureBox[,]>("layer3")[step[0], step[1]].Image);
                 }
                 Assert.Single(Game.Map("map_id3").Cast<int>(), id => id == 2);
 
@@ -112,7 +112,7 @@ namespace SandBox.Tests
                 Assert.Equal(40, Game.X);
                 Assert.Equal("40", Game.Field<Label>(form, "label4").Text);
                 Assert.Equal(2, Game.Map("map_id3")[40, 35]);
-                Assert.NotNull(Game.Pict<PictureBox[,]>("test3")[0, 5].Image);
+                Assert.NotNull(Game.Pict<PictureBox[,]>("layer3")[0, 5].Image);
 
                 Game.Place(9, 5);
                 Game.Frame(form, 11, 6);
@@ -165,7 +165,7 @@ namespace SandBox.Tests
                 Assert.Equal(10, inventory[2, 0]);
                 Assert.Equal(0, Game.Map("map_id2")[Game.X + 5, Game.Y + 6]);
                 Assert.True(Game.Pict<bool[,]>("map_free")[Game.X + 5, Game.Y + 6]);
-                Assert.Null(Game.Pict<PictureBox[,]>("test2")[5, 6].Image);
+                Assert.Null(Game.Pict<PictureBox[,]>("layer2")[5, 6].Image);
 
                 Game.Put(5, 4, 17, 1);
                 Game.Act(form, 5, 4, "собратьКамни");
@@ -206,8 +206,8 @@ namespace SandBox.Tests
                 Game.Act(form, 6, 5, "срубить");
 
                 Assert.Equal(3, Game.Map("map_id2")[Game.X + 6, Game.Y + 5]);
-                Assert.Equal(Game.Colour("img/nature/log1.png"), Game.Colour(Game.Pict<PictureBox[,]>("test2")[6, 5].Image));
-                Assert.Equal(Game.Colour("img/grass2.jpg"), Game.Colour(Game.Pict<PictureBox[,]>("test1")[6, 5].Image));
+                Assert.Equal(Game.Colour("img/nature/log1.png"), Game.Colour(Game.Pict<PictureBox[,]>("layer2")[6, 5].Image));
+                Assert.Equal(Game.Colour("img/grass2.jpg"), Game.Colour(Game.Pict<PictureBox[,]>("layer1")[6, 5].Image));
             }
         }
 
