@@ -667,8 +667,7 @@ namespace SandBox
                 // Rows 2 to 6 are inventory rows. Row 1 below is equipment.
                 if (x > 0 && y > 1 && y < 7)
                 {
-                    int v = Pict.inventary[x - 1, y - 2];
-                    switch (v)
+                    switch (Pict.inventary[x - 1, y - 2])
                     {
                         case 1:
                             label1.Text = "Трава  ";
@@ -705,8 +704,7 @@ namespace SandBox
                 // Equipment tooltips are shown only for the first six slots.
                 if (x > 0 && y == 1 && x < 7)
                 {
-                    int v = Pict.equip[x - 1];
-                    switch (v)
+                    switch (Pict.equip[x - 1])
                     {
                         case 23:
                             label1.Text = "Каменный молоток";
