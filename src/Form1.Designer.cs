@@ -432,8 +432,8 @@ namespace SandBox
             /// Стартовая функция
             /// </summary>
             /// <param name="act">Название действия</param>
-            /// <param name="x">Координата действия по у</param>
-            /// <param name="y">Координата действия по х</param>
+            /// <param name="x">Координата действия по х</param>
+            /// <param name="y">Координата действия по у</param>
             public static void Start(string act, int x, int y)
             {
                 Random RN = new Random();
@@ -448,7 +448,7 @@ namespace SandBox
                         Pict.map_id2[Pict.map_curren_x + x, Pict.map_curren_y + y] = 16;
                         Pict.count[Pict.map_curren_x + x, Pict.map_curren_y + y, 1] = RN.Next(15, 25);
                         refresh.start(false, x, y);
-                        Form1.Pict.layer1[x, y].Image = Image.FromFile(Form1.Files.grass1);
+                        Pict.layer1[x, y].Image = Image.FromFile(Files.grass1);
                         break;
 
                     case "take_stone":
@@ -1586,11 +1586,11 @@ namespace SandBox
             {
                 Random r = new Random();
                 int ra = 0;
-                int tree_max = 0;
+                int rock_max = 0;
                 int stop_value = 0;
-                tree_max = r.Next(min_rocks, max_rocks);
+                rock_max = r.Next(min_rocks, max_rocks);
 
-                while (stop_value < tree_max)
+                while (stop_value < rock_max)
                 {
                     for (int i = 0; i < map_size; i++)
                     {
@@ -1611,12 +1611,12 @@ namespace SandBox
                                     stop_value++;
                                 }
                             }
-                            if (stop_value == tree_max)
+                            if (stop_value == rock_max)
                             {
                                 break;
                             }
                         }
-                        if (stop_value == tree_max)
+                        if (stop_value == rock_max)
                         {
                             break;
                         }
